@@ -1,0 +1,15 @@
+using BuildWebSite.code;
+using System;
+using System.Web;
+
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+
+public class contect : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
+    }
+}

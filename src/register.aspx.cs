@@ -1,0 +1,54 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data.SqlClient;
+using System.Web.Script.Serialization;
+
+
+
+public class Register : System.Web.UI.Page
+{
+    protected TextBox name;
+    protected TextBox tel;
+    protected TextBox email;
+    protected TextBox password;
+    protected Button registerNew;
+
+    public string query;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+       
+    }
+    protected void registerNew_Click1(object sender, EventArgs e)
+    {
+        try
+        {
+            SqlConnection con = new SqlConnection("Data Source=db-host.example\\SQLEXPRESS;Initial Catalog=register;integrated Security =false;User ID=sa;Password=<db-password>");
+            con.Open();
+            string q1;
+            q1 = "insert into data values(@name,@tel,@email,@password)";
+            SqlCommand cmd = new SqlCommand(q1, con);
+            cmd.Parameters.AddWithValue("@name", name.Text);
+            cmd.Parameters.AddWithValue("@tel", tel.Text);
+            cmd.Parameters.AddWithValue("@email", email.Text);
+            cmd.Parameters.AddWithValue("@password", password.Text);
+            if (cmd.ExecuteNonQuery() > 0)
+            {
+                Response.Write("<script>alert('Record inserted')</script>");
+                Response.Redirect("~/login.aspx");
+            }
+            else
+            {
+                Response.Write("<script>alert('Record not inserted')</script>");
+            }
+            con.Close();
+        }
+        catch(Exception err)
+        {
+            Response.Write("<script>alert('error')</script>");
+        }
+
+    }
+}
