@@ -1,0 +1,7 @@
+src/bin/BuildWebSite.dll: src/*.cs src/code/*.cs
+	mkdir -p src/bin
+	mcs -t:library -r:System.Web,System.Web.Extensions,System.Data,System.Configuration -out:$@ $^
+
+start: src/bin/BuildWebSite.dll
+	fastcgi-mono-server4 /applications=/:src /socket=tcp:127.0.0.1:9000 &
+	nginx -p $(CURDIR) -c nginx.conf

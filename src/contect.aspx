@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="contect" %>
+<h1>Contact</h1>

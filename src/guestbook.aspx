@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Hotels" %>
+<h1>Guestbook</h1>

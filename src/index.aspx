@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="_Default" %>
+<h1>Home</h1>
