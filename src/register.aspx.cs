@@ -3,6 +3,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
+using System.Configuration;
 using System.Web.Script.Serialization;
 
 
@@ -25,7 +26,7 @@ public class Register : System.Web.UI.Page
     {
         try
         {
-            SqlConnection con = new SqlConnection("Data Source=db-host.example\\SQLEXPRESS;Initial Catalog=register;integrated Security =false;User ID=sa;Password=<db-password>");
+            SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["register"].ConnectionString);
             con.Open();
             string q1;
             q1 = "insert into data values(@name,@tel,@email,@password)";
