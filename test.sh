@@ -1,16 +1,23 @@
 #!/bin/bash
-# Builds the site, starts it on a fresh database and checks each page's job.
+# Checks each job of the site, on a fresh database.
 make -s || exit 1
 DB=$(mktemp -u)
-setsid make -s start DB=$DB >/dev/null 2>&1 &
+setsid make -s start DB=$DB &
 trap 'kill -- -$!' EXIT
 u=http://127.0.0.1:8080
-for i in $(seq 120); do curl -sf -o /dev/null $u/ && break; sleep 1; done
+for i in {1..120}; do curl -sf -o /dev/null $u/ && break; sleep 1; done
 p=0 f=0
-ok() { if "$@"; then p=$((p+1)); else f=$((f+1)); echo "FAIL: $*"; fi; }
+ok() { if "$@"; then ((p++)); else ((f++)); echo "FAIL: $*"; fi; }
 page() { curl -sf $u/$1 | grep -q "<h1>$2</h1>"; }
 ok page '' Home
 ok page contect.aspx Contact
 ok page guestbook.aspx Guestbook
+h=$(curl -s $u/register.aspx | grep -o '__[A-Z]*" value="[^"]*' | sed 's/" value="/=/;s/+/%2B/g' | paste -sd\&)
+post() { curl -s -d "$h&name=$1&tel=$2&email=$3&password=$4&registerNew=Register" -w '\n%{http_code} %header{location}' $u/register.aspx; }
+ok grep -qx '302 /login.aspx' <<<"$(post Ann 555-1 ann@x.org pw1)"
+post Bob 555-2 bob@x.org pw2 >/dev/null
+ok test "$(sqlite3 $DB 'select * from data')" = $'Ann|555-1|ann@x.org|pw1\nBob|555-2|bob@x.org|pw2'
+pkill -g $! -x python3
+ok test "$(post Eve 555-3 eve@x.org pw3 | head -c31)" = "<script>alert('error')</script>"
 echo "$p passed, $f failed"
 [ $f = 0 ]
