@@ -1,6 +1,4 @@
 #!/bin/bash
-# Checks each job of the site, on a fresh database.
-make -s || exit 1
 DB=$(mktemp -u)
 setsid make -s start DB=$DB &
 trap 'kill -- -$!' EXIT
@@ -14,10 +12,10 @@ ok page contect.aspx Contact
 ok page guestbook.aspx Guestbook
 h=$(curl -s $u/register.aspx | grep -o '__[A-Z]*" value="[^"]*' | sed 's/" value="/=/;s/+/%2B/g' | paste -sd\&)
 post() { curl -s -d "$h&name=$1&tel=$2&email=$3&password=$4&registerNew=Register" -w '\n%{http_code} %header{location}' $u/register.aspx; }
-ok grep -qx '302 /login.aspx' <<<"$(post Ann 555-1 ann@x.org pw1)"
-post Bob 555-2 bob@x.org pw2 >/dev/null
-ok test "$(sqlite3 $DB 'select * from data')" = $'Ann|555-1|ann@x.org|pw1\nBob|555-2|bob@x.org|pw2'
+ok grep -qx '302 /login.aspx' <<<"$(post Ann 1 a@x p1)"
+post Bob 2 b@x p2 >/dev/null
+ok test "$(sqlite3 $DB 'select * from data')" = $'Ann|1|a@x|p1\nBob|2|b@x|p2'
 pkill -g $! -x python3
-ok test "$(post Eve 555-3 eve@x.org pw3 | head -c31)" = "<script>alert('error')</script>"
+ok test "$(post Eve 3 e@x p3 | head -c31)" = "<script>alert('error')</script>"
 echo "$p passed, $f failed"
 [ $f = 0 ]

@@ -1,2 +1,2 @@
-<%@ Page Language="C#" Inherits="contect" %>
+<%@ Page Inherits="contect" %>
 <h1>Contact</h1>

@@ -1,2 +1,2 @@
-<%@ Page Language="C#" Inherits="Hotels" %>
+<%@ Page Inherits="Hotels" %>
 <h1>Guestbook</h1>

@@ -1,2 +1,2 @@
-<%@ Page Language="C#" Inherits="_Default" %>
+<%@ Page Inherits="_Default" %>
 <h1>Home</h1>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="Register" %>
+<%@ Page Inherits="Register" %>
 <form runat="server">
 Name <asp:TextBox ID="name" runat="server" /><br>
 Tel <asp:TextBox ID="tel" runat="server" /><br>

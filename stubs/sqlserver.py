@@ -1,4 +1,4 @@
-# Stand-in for SQL Server: speaks TDS to SqlClient on 127.0.0.1:1433; the SQLite file given keeps the rows.
+# SQL Server stand-in: TDS on 127.0.0.1:1433, rows kept in the SQLite file given.
 import socketserver, sqlite3, struct, sys
 
 db = sqlite3.connect(sys.argv[1], check_same_thread=False, isolation_level=None)
