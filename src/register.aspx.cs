@@ -4,6 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Configuration;
+using System.Security.Cryptography;
 using System.Web.Script.Serialization;
 
 
@@ -34,7 +35,8 @@ public class Register : System.Web.UI.Page
             cmd.Parameters.AddWithValue("@name", name.Text);
             cmd.Parameters.AddWithValue("@tel", tel.Text);
             cmd.Parameters.AddWithValue("@email", email.Text);
-            cmd.Parameters.AddWithValue("@password", password.Text);
+            Rfc2898DeriveBytes hash = new Rfc2898DeriveBytes(password.Text, 16, 100000, HashAlgorithmName.SHA256);
+            cmd.Parameters.AddWithValue("@password", Convert.ToBase64String(hash.Salt) + Convert.ToBase64String(hash.GetBytes(32)));
             if (cmd.ExecuteNonQuery() > 0)
             {
                 Response.Write("<script>alert('Record inserted')</script>");

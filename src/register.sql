@@ -1,1 +1,1 @@
-create table data (name nvarchar(50), tel nvarchar(20), email nvarchar(50), password nvarchar(50));
+create table data (name nvarchar(50), tel nvarchar(20), email nvarchar(50), password nvarchar(100));
