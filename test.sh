@@ -15,6 +15,7 @@ post() { curl -s -d "$h&name=$1&tel=$2&email=$3&password=$4&registerNew=Register
 ok grep -qx '302 /login.aspx' <<<"$(post Ann 1 a@x p1)"
 post Bob 2 b@x p2 >/dev/null
 ok test "$(sqlite3 $DB 'select name,tel,email,length(password) from data')" = $'Ann|1|a@x|68\nBob|2|b@x|68'
+ok test $(ss -Htn dport 1433 | wc -l) = 1
 pkill -g $! -x python3
 ok test "$(post Eve 3 e@x p3 | head -c31)" = "<script>alert('error')</script>"
 echo "$p passed, $f failed"

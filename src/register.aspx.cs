@@ -40,7 +40,7 @@ public class Register : System.Web.UI.Page
             if (cmd.ExecuteNonQuery() > 0)
             {
                 Response.Write("<script>alert('Record inserted')</script>");
-                Response.Redirect("~/login.aspx");
+                Response.Redirect("~/login.aspx", false);
             }
             else
             {
