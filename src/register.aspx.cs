@@ -29,9 +29,7 @@ public class Register : System.Web.UI.Page
         {
             SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["register"].ConnectionString);
             con.Open();
-            string q1;
-            q1 = "insert into data values(@name,@tel,@email,@password)";
-            SqlCommand cmd = new SqlCommand(q1, con);
+            SqlCommand cmd = new SqlCommand("insert into data values(@name,@tel,@email,@password)", con);
             cmd.Parameters.AddWithValue("@name", name.Text);
             cmd.Parameters.AddWithValue("@tel", tel.Text);
             cmd.Parameters.AddWithValue("@email", email.Text);
