@@ -28,13 +28,13 @@ public class Register : System.Web.UI.Page
         try
         {
             SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["register"].ConnectionString);
-            con.Open();
             SqlCommand cmd = new SqlCommand("insert into data values(@name,@tel,@email,@password)", con);
             cmd.Parameters.AddWithValue("@name", name.Text);
             cmd.Parameters.AddWithValue("@tel", tel.Text);
             cmd.Parameters.AddWithValue("@email", email.Text);
             Rfc2898DeriveBytes hash = new Rfc2898DeriveBytes(password.Text, 16, 100000, HashAlgorithmName.SHA256);
             cmd.Parameters.AddWithValue("@password", Convert.ToBase64String(hash.Salt) + Convert.ToBase64String(hash.GetBytes(32)));
+            con.Open();
             if (cmd.ExecuteNonQuery() > 0)
             {
                 Response.Write("<script>alert('Record inserted')</script>");
